@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using mibeTro.Properties;
+using NUnit.Framework;
+
+namespace mibeTro.Tests
+{
+    /// <summary>
+    /// The one helper the tests share: fresh settings and profile folder for each test, and
+    /// clicks on the program's own forms, answering the modal windows they open.
+    /// </summary>
+    public abstract class Ui
+    {
+        protected string Dir;
+
+        [SetUp]
+        public void FreshSettings()
+        {
+            Dir = Path.Combine(Path.GetTempPath(), "mibeTro-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Dir);
+            // The program keeps its profile store under the application data folder.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Dir);
+            foreach (SettingsProperty p in Settings.Default.Properties)
+                Settings.Default[p.Name] = Convert.ChangeType(p.DefaultValue, p.PropertyType);
+            Settings.Default.PathToSVNAdmin = "/usr/bin/svnadmin";
+            Settings.Default.PathToSVNrdump = "/usr/bin/svnrdump";
+            Settings.Default.UpdateCheckonStartup = false;
+            Settings.Default["Update_Url"] = "http://127.0.0.1:9/";
+            Settings.Default["Update_Url2"] = "http://127.0.0.1:9/";
+        }
+
+        [TearDown]
+        public void CloseForms()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Dispose();
+        }
+
+        protected static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        protected static void Call(object owner, string method)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Shows the main window, answering what its start shows with the handlers.</summary>
+        protected static Mainform Start(params Action<Form>[] answers)
+        {
+            Mainform main = null;
+            Modal(() => { main = new Mainform(); main.Show(); }, answers);
+            return main;
+        }
+
+        /// <summary>
+        /// Runs act; each modal window that opens meanwhile is handed to the next handler, or
+        /// closed when none is left. Returns the caption and text of each such window.
+        /// </summary>
+        protected static List<string> Modal(Action act, params Action<Form>[] answers)
+        {
+            var seen = new List<string>();
+            var handled = new HashSet<Form>();
+            var queue = new Queue<Action<Form>>(answers);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !handled.Contains(x));
+                if (f == null) return;
+                handled.Add(f);
+                FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                seen.Add(f.Text + (text == null ? "" : ": " + text.GetValue(f)));
+                Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : (x => x.Close());
+                f.BeginInvoke(answer, f);
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Dispose(); }
+            return seen;
+        }
+
+        /// <summary>Appends a profile row to the program's profile store.</summary>
+        protected static void AddProfile(string name, string path, string user = "", string password = "")
+        {
+            DataTable data = special.StartUp.DefineProfiles();
+            data.ReadXml(Settings.Default.ProfileFile);
+            data.Rows.Add(name, path, user, password);
+            data.WriteXml(Settings.Default.ProfileFile);
+        }
+
+        protected static DataTable Profiles()
+        {
+            DataTable data = special.StartUp.DefineProfiles();
+            data.ReadXml(Settings.Default.ProfileFile);
+            return data;
+        }
+
+        /// <summary>Answers a message box with the button that gives result.</summary>
+        protected static Action<Form> Press(DialogResult result)
+        {
+            return f => f.Controls.OfType<Button>().First(b => b.DialogResult == result).PerformClick();
+        }
+    }
+}
