@@ -70,8 +70,13 @@ namespace mibeTro.Tests
             var handled = new HashSet<Form>();
             var queue = new Queue<Action<Form>>(answers);
             var timer = new Timer { Interval = 50 };
+            DateTime started = DateTime.Now;
             timer.Tick += (s, e) =>
             {
+                // A window left open by a broken job is closed rather than hanging the run.
+                if (DateTime.Now - started > TimeSpan.FromMinutes(2))
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+                        open.Close();
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !handled.Contains(x));
                 if (f == null) return;
                 handled.Add(f);
@@ -105,7 +110,8 @@ namespace mibeTro.Tests
         /// <summary>Answers a message box with the button that gives result.</summary>
         protected static Action<Form> Press(DialogResult result)
         {
-            return f => f.Controls.OfType<Button>().First(b => b.DialogResult == result).PerformClick();
+            // Mono's message box buttons carry no DialogResult, only their caption.
+            return f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == result.ToString()).PerformClick();
         }
     }
 }

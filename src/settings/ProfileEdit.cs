@@ -38,8 +38,6 @@ namespace mibeTro.settings
 				row.Delete();
 			}
 			
-			dt.ReadXml(Properties.Settings.Default.ProfileFile);
-			
 			// Rows.Add assigns values by column position, so this order must match the columns
 			// from DefineProfiles.
 			object[] obj={comboBoxProfile.Text, textBoxPath.Text, textBoxSVNUser.Text, maskedTextBoxSVNPassword.Text};
