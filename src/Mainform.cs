@@ -21,7 +21,7 @@ namespace mibeTro
         /// </summary>
         private int _currentValue;
         /// <summary>
-        /// Lines collected from the running dump process by ProcDataReceived.
+        /// Error lines collected from the running dump process by ProcDataReceived.
         /// </summary>
         private string _outputstandard;
 
@@ -328,7 +328,7 @@ namespace mibeTro
                 {
                     StartInfo =
                     {
-                        FileName = @"""" + cmd + @"""",
+                        FileName = cmd,
                         CreateNoWindow = true,
                         UseShellExecute = false,
                         RedirectStandardOutput = true,
@@ -348,8 +348,12 @@ namespace mibeTro
                 // Reset before each start because ProcDataReceived only appends.
                 _outputstandard = "";
                 proc.Start();
-                proc.BeginOutputReadLine();
-                // The parameterless WaitForExit also waits for the asynchronous output reader to
+                // The dump is copied as bytes: svnrdump writes binary deltas that text lines
+                // would corrupt. Error output is collected line by line in _outputstandard.
+                proc.BeginErrorReadLine();
+                var dump = new MemoryStream();
+                proc.StandardOutput.BaseStream.CopyTo(dump);
+                // The parameterless WaitForExit also waits for the asynchronous error reader to
                 // reach end of stream, so _outputstandard is complete once this returns.
                 proc.WaitForExit();
                 // Output that begins with an svnadmin error code is shown in the output box and no
@@ -360,7 +364,7 @@ namespace mibeTro
                 }
                 else
                 {
-                    System.IO.File.WriteAllText(Settings.Default.BackupDir + backupdir + backupfilename, _outputstandard);
+                    System.IO.File.WriteAllBytes(Settings.Default.BackupDir + backupdir + backupfilename, dump.ToArray());
                     textBoxCurrentStep.Text = Resources.writing_file_ + backupfilename;
 
                     if (checkBoxFTPTransfer.Checked)

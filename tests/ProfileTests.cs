@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using mibeTro.Properties;
@@ -80,6 +81,7 @@ namespace mibeTro.Tests
             Start().Close();
             AddProfile("alpha", "/repo/a", "ann", "pw1");
             AddProfile("beta", "/repo/b", "bob", "pw2");
+            string repo = Repo("repo");
             var main = Start();
             Get<ListBox>(main, "listBoxProfiles").SetSelected(0, true);
             string shown = null, picked = null;
@@ -89,14 +91,20 @@ namespace mibeTro.Tests
                     shown = Fields(edit);
                     Get<ComboBox>(edit, "comboBoxProfile").SelectedIndex = 1;
                     picked = Fields(edit);
-                    Get<TextBox>(edit, "textBoxPath").Text = "/repo/b2";
+                    Get<TextBox>(edit, "textBoxPath").Text = repo;
                     Get<Button>(edit, "buttonSave").PerformClick();
                 },
                 Press(DialogResult.No));
             Assert.AreEqual("alpha|/repo/a|ann|pw1", shown);
             Assert.AreEqual("beta|/repo/b|bob|pw2", picked);
-            Assert.AreEqual("beta|/repo/b2|bob|pw2", Stored().Last());
+            Assert.AreEqual("beta|" + repo + "|bob|pw2", Stored().Last());
             CollectionAssert.AreEqual(new[] { "alpha", "beta" }, Listed(main));
+
+            Settings.Default.BackupDir = Dir;
+            Get<ListBox>(main, "listBoxProfiles").ClearSelected();
+            Get<ListBox>(main, "listBoxProfiles").SetSelected(1, true);
+            Modal(() => Get<ToolStripButton>(main, "toolStripButtonBackup").PerformClick());
+            StringAssert.StartsWith("2:", Restore(Path.Combine(Dir, "beta.dump")));
         }
 
         [Test]

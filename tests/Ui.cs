@@ -91,6 +91,50 @@ namespace mibeTro.Tests
             return seen;
         }
 
+        /// <summary>Runs a program and returns its standard output; fails the test when it fails.</summary>
+        protected static string Run(string program, string arguments)
+        {
+            var start = new System.Diagnostics.ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var p = System.Diagnostics.Process.Start(start))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                Assert.AreEqual(0, p.ExitCode, program + " " + arguments);
+                return output;
+            }
+        }
+
+        /// <summary>Creates a repository under Dir holding two revisions of one file.</summary>
+        protected string Repo(string name)
+        {
+            string repo = Path.Combine(Dir, name);
+            Run("svnadmin", "create " + repo);
+            Run("svnmucc", "-m one put /etc/hostname file://" + repo + "/a.txt");
+            Run("svnmucc", "-m two put /etc/os-release file://" + repo + "/a.txt");
+            return repo;
+        }
+
+        /// <summary>Loads a dump into a new repository and returns its youngest revision and a.txt.</summary>
+        protected string Restore(string dump)
+        {
+            string repo = Path.Combine(Dir, "restored-" + Guid.NewGuid().ToString("N"));
+            Run("svnadmin", "create " + repo);
+            Run("sh", "-c \"svnadmin load -q " + repo + " < '" + dump + "'\"");
+            return Run("svnlook", "youngest " + repo).Trim() + ":" + Run("svnlook", "cat " + repo + " a.txt");
+        }
+
+        /// <summary>Starts the main window with a backup folder set and these profiles selected.</summary>
+        protected Mainform Selected(params string[] names)
+        {
+            Settings.Default.BackupDir = Path.Combine(Dir, "backup");
+            Directory.CreateDirectory(Settings.Default.BackupDir);
+            var main = Start();
+            var list = Get<ListBox>(main, "listBoxProfiles");
+            foreach (string name in names)
+                list.SetSelected(list.Items.IndexOf(name), true);
+            return main;
+        }
+
         /// <summary>Appends a profile row to the program's profile store.</summary>
         protected static void AddProfile(string name, string path, string user = "", string password = "")
         {
