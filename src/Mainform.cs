@@ -35,7 +35,7 @@ namespace mibeTro
             toolStripStatusLabelNextRun.Text = "";
             toolStripStatusLabelCountdown.Text = "";
             // The update check starts first so it runs while the profiles load.
-            backgroundWorker1.RunWorkerAsync();
+            if (Settings.Default.UpdateCheckonStartup) backgroundWorker1.RunWorkerAsync();
 
             // Profiles live in a folder named after the executable's module under the user's
             // application data folder.

@@ -4,6 +4,8 @@ using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using mibeTro.Properties;
@@ -102,6 +104,28 @@ namespace mibeTro.Tests
                 Assert.AreEqual(0, p.ExitCode, program + " " + arguments);
                 return output;
             }
+        }
+
+        protected static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>Starts a server process and waits until it accepts on port; the caller kills it.</summary>
+        protected static System.Diagnostics.Process Server(string program, string arguments, int port)
+        {
+            var server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(program, arguments) { UseShellExecute = false });
+            for (int i = 0; i < 100; i++)
+            {
+                try { new TcpClient("127.0.0.1", port).Close(); return server; }
+                catch (SocketException) { System.Threading.Thread.Sleep(100); }
+            }
+            server.Kill();
+            throw new Exception(program + " did not start");
         }
 
         /// <summary>Creates a repository under Dir holding two revisions of one file.</summary>
