@@ -21,8 +21,10 @@ namespace mibeTro.settings
 		// events
 		void ButtonResetClick(object sender, EventArgs e)
 		{
-			// Discards edits not yet saved and reads the stored values back.
+			// Discards edits not yet saved and reads the stored values back. The bindings are
+			// read again because Mono's do not follow the settings' PropertyChanged.
 			Properties.Settings.Default.Reload();
+			foreach (Binding b in BindingContext[Properties.Settings.Default].Bindings) b.ReadValue();
 		}
 		
 		void ButtonSaveClick(object sender, EventArgs e)
