@@ -111,6 +111,9 @@ namespace mibeTro
         {
             SettingsDialog dialog = new SettingsDialog();
             dialog.ShowDialog();
+            // Mono's bindings do not follow the settings' PropertyChanged, so the FTP transfer box
+            // reads FTPDataAvailable again here.
+            foreach (Binding b in BindingContext[Settings.Default].Bindings) b.ReadValue();
         }
 
         private void ToolStripButtonSupportClick(object sender, EventArgs e)

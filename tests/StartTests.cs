@@ -11,7 +11,7 @@ namespace mibeTro.Tests
         [Test]
         public void StartWritesAnEmptyStoreThenListsEachProfileOnce()
         {
-            List<string> seen = Modal(() => Start().Close());
+            List<string> seen = Modal(() => new Mainform().Show());
             CollectionAssert.IsEmpty(seen);
             StringAssert.StartsWith(Dir, Settings.Default.ProfileFile);
             Assert.AreEqual(0, Profiles().Rows.Count);
@@ -27,8 +27,8 @@ namespace mibeTro.Tests
         public void StartWithoutSvnadminSaysSo()
         {
             Settings.Default.PathToSVNAdmin = "";
-            List<string> seen = Modal(() => Start());
-            Assert.AreEqual(1, seen.Count, string.Join("/", seen));
+            List<string> seen = Modal(() => new Mainform().Show());
+            Assert.AreEqual(1, seen.Count);
             StringAssert.StartsWith(Resources.Could_not_find_svnadmin_exe, seen[0]);
         }
 

@@ -20,6 +20,7 @@ namespace mibeTro.Tests
     public abstract class Ui
     {
         protected string Dir;
+        static int depth;
 
         [SetUp]
         public void FreshSettings()
@@ -71,6 +72,7 @@ namespace mibeTro.Tests
             var seen = new List<string>();
             var handled = new HashSet<Form>();
             var queue = new Queue<Action<Form>>(answers);
+            int level = ++depth;
             var timer = new Timer { Interval = 50 };
             DateTime started = DateTime.Now;
             timer.Tick += (s, e) =>
@@ -79,6 +81,7 @@ namespace mibeTro.Tests
                 if (DateTime.Now - started > TimeSpan.FromMinutes(2))
                     foreach (Form open in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
                         open.Close();
+                if (level != depth) return; // a nested call answers its own windows
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !handled.Contains(x));
                 if (f == null) return;
                 handled.Add(f);
@@ -89,7 +92,7 @@ namespace mibeTro.Tests
             };
             timer.Start();
             try { act(); }
-            finally { timer.Dispose(); }
+            finally { timer.Dispose(); depth--; }
             return seen;
         }
 
