@@ -106,5 +106,16 @@ namespace mibeTro.Tests
             StringAssert.StartsWith(Resources.Selected_repository + ":", Modal(() => Call(main, "ToolStripButtonBackupClick")).Single());
             CollectionAssert.IsEmpty(Directory.GetFileSystemEntries(dir));
         }
+
+        [Test]
+        public void SvnadminErrorIsShownAndNoDumpWritten()
+        {
+            Start().Close();
+            AddProfile("gone", Path.Combine(Dir, "no-repo"));
+            var main = Selected("gone");
+            Backup(main);
+            StringAssert.StartsWith("svnadmin: E", Get<TextBox>(main, "textBoxOutput").Text);
+            CollectionAssert.IsEmpty(Directory.GetFiles(Settings.Default.BackupDir));
+        }
     }
 }

@@ -83,5 +83,20 @@ namespace mibeTro.Tests
             string dir = UploadedDump();
             CollectionAssert.AreEqual(File.ReadAllBytes(Path.Combine(dir, today, "one.dump")), File.ReadAllBytes(Path.Combine(root, today, "one.dump")));
         }
+
+        [Test]
+        public void UploadErrorIsShownAndTheBackupGoesOn()
+        {
+            Start().Close();
+            string repo = Repo("repo");
+            AddProfile("one", repo);
+            AddProfile("two", repo);
+            Settings.Default.FTPServer = "ftp://127.0.0.1:" + FreePort();
+            Settings.Default.FTPDataAvailable = Settings.Default.FTPTransfer = true;
+            var main = Selected("one", "two");
+            CollectionAssert.IsEmpty(Modal(() => Get<ToolStripButton>(main, "toolStripButtonBackup").PerformClick()));
+            StringAssert.Contains("two.dump" + "Unable to connect", Get<TextBox>(main, "textBoxOutput").Text);
+            Assert.AreEqual(2, Directory.GetFiles(Settings.Default.BackupDir).Length);
+        }
     }
 }
