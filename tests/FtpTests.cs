@@ -9,7 +9,6 @@ namespace mibeTro.Tests
 {
     public class FtpTests : Ui
     {
-        System.Diagnostics.Process ftp;
         string root, server;
 
         [SetUp]
@@ -19,14 +18,7 @@ namespace mibeTro.Tests
             Directory.CreateDirectory(root);
             int port = FreePort();
             server = "ftp://127.0.0.1:" + port;
-            ftp = Server("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + port + " -u dave -P secret -d " + root + " -w", port);
-        }
-
-        [TearDown]
-        public void StopFtpServer()
-        {
-            ftp.Kill();
-            ftp.WaitForExit();
+            Serve("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + port + " -u dave -P secret -d " + root + " -w", port);
         }
 
         /// <summary>Enters the FTP login in Settings, tests the connection, then saves.</summary>

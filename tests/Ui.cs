@@ -21,6 +21,7 @@ namespace mibeTro.Tests
     {
         protected string Dir;
         static int depth;
+        System.Diagnostics.Process served;
 
         [SetUp]
         public void FreshSettings()
@@ -43,6 +44,10 @@ namespace mibeTro.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
+            if (served == null) return;
+            served.Kill();
+            served.WaitForExit();
+            served = null;
         }
 
         protected static T Get<T>(object owner, string field)
@@ -118,13 +123,13 @@ namespace mibeTro.Tests
             return port;
         }
 
-        /// <summary>Starts a server process and waits until it accepts on port; the caller kills it.</summary>
-        protected static System.Diagnostics.Process Server(string program, string arguments, int port)
+        /// <summary>Starts a server process and waits until it accepts on port; TearDown stops it.</summary>
+        protected void Serve(string program, string arguments, int port)
         {
-            var server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(program, arguments) { UseShellExecute = false });
+            var server = served = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(program, arguments) { UseShellExecute = false });
             for (int i = 0; i < 100; i++)
             {
-                try { new TcpClient("127.0.0.1", port).Close(); return server; }
+                try { new TcpClient("127.0.0.1", port).Close(); return; }
                 catch (SocketException) { System.Threading.Thread.Sleep(100); }
             }
             server.Kill();

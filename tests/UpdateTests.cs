@@ -8,7 +8,6 @@ namespace mibeTro.Tests
 {
     public class UpdateTests : Ui
     {
-        System.Diagnostics.Process web;
         string root, url;
 
         [SetUp]
@@ -18,17 +17,10 @@ namespace mibeTro.Tests
             Directory.CreateDirectory(root);
             int port = FreePort();
             url = "http://127.0.0.1:" + port + "/";
-            web = Server("/usr/bin/python3", "-m http.server " + port + " --bind 127.0.0.1 --directory " + root, port);
+            Serve("/usr/bin/python3", "-m http.server " + port + " --bind 127.0.0.1 --directory " + root, port);
         }
 
-        [TearDown]
-        public void StopWebServer()
-        {
-            web.Kill();
-            web.WaitForExit();
-        }
-
-        void Serve(string page, string text)
+        void Publish(string page, string text)
         {
             File.WriteAllText(Path.Combine(root, "page.html"), "<html><body><span><strong>Current version:</strong> " + page + "</span></body></html>");
             File.WriteAllText(Path.Combine(root, "version.txt"), text + "\n");
@@ -46,14 +38,14 @@ namespace mibeTro.Tests
         [Test]
         public void NewerVersionOnThePage()
         {
-            Serve("9.0.0.0", "1.0.0.0");
+            Publish("9.0.0.0", "1.0.0.0");
             StringAssert.Contains(Resources.Update_Your_version + "1.0.0.0\n" + Resources.Update_New_version + "9.0.0.0", Check(Start()));
         }
 
         [Test]
         public void NewerVersionOnlyInTheTextFile()
         {
-            Serve("1.0.0.0", "1.0.1.0");
+            Publish("1.0.0.0", "1.0.1.0");
             StringAssert.Contains(Resources.Update_New_version + "1.0.1.0", Check(Start()));
         }
 
@@ -61,7 +53,7 @@ namespace mibeTro.Tests
         public void UnreachableOrMalformedMeansNoUpdate()
         {
             var main = Start();
-            Serve("9.0", "1.0.0.x");
+            Publish("9.0", "1.0.0.x");
             Assert.AreEqual(Resources.Update_Check + ": " + Resources.Update_VersionNotAvailable, Check(main));
             Settings.Default["Update_Url"] = "http://127.0.0.1:9/";
             File.WriteAllText(Path.Combine(root, "version.txt"), "2");
@@ -72,7 +64,7 @@ namespace mibeTro.Tests
         public void StartUpCheckRunsOnlyWhenTicked()
         {
             Start().Close();
-            Serve("9.0.0.0", "1.0.0.0");
+            Publish("9.0.0.0", "1.0.0.0");
             var status = Get<ToolStripStatusLabel>(Start(), "toolStripStatusLabelUpdate");
             for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             Assert.AreEqual("", status.Text);
