@@ -60,11 +60,11 @@ namespace mibeTro.Tests
             owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
         }
 
-        /// <summary>Shows the main window, answering what its start shows with the handlers.</summary>
-        protected static Mainform Start(params Action<Form>[] answers)
+        /// <summary>Shows the main window, closing any message its start shows.</summary>
+        protected static Mainform Start()
         {
             Mainform main = null;
-            Modal(() => { main = new Mainform(); main.Show(); }, answers);
+            Modal(() => { main = new Mainform(); main.Show(); });
             return main;
         }
 
@@ -126,13 +126,12 @@ namespace mibeTro.Tests
         /// <summary>Starts a server process and waits until it accepts on port; TearDown stops it.</summary>
         protected void Serve(string program, string arguments, int port)
         {
-            var server = served = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(program, arguments) { UseShellExecute = false });
+            served = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(program, arguments) { UseShellExecute = false });
             for (int i = 0; i < 100; i++)
             {
                 try { new TcpClient("127.0.0.1", port).Close(); return; }
                 catch (SocketException) { System.Threading.Thread.Sleep(100); }
             }
-            server.Kill();
             throw new Exception(program + " did not start");
         }
 
@@ -170,8 +169,7 @@ namespace mibeTro.Tests
         /// <summary>Appends a profile row to the program's profile store.</summary>
         protected static void AddProfile(string name, string path, string user = "", string password = "")
         {
-            DataTable data = special.StartUp.DefineProfiles();
-            data.ReadXml(Settings.Default.ProfileFile);
+            DataTable data = Profiles();
             data.Rows.Add(name, path, user, password);
             data.WriteXml(Settings.Default.ProfileFile);
         }
