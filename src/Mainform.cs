@@ -314,10 +314,10 @@ namespace mibeTro
 
                 string cmd, args;
 
-                // Paths containing http or svn+ are treated as remote and dumped with svnrdump.
+                // Paths containing http, svn:// or svn+ are treated as remote and dumped with svnrdump.
                 // --non-interactive stops it from prompting, since no window or input is
                 // available. Anything else goes to svnadmin as a local path.
-                if (path != null && (path.Contains("http") || path.Contains("svn+")))
+                if (path != null && (path.Contains("http") || path.Contains("svn://") || path.Contains("svn+")))
                 {
                     cmd = Settings.Default.PathToSVNrdump;
                     args = " dump \"" + path + "\"" + username + password + " --non-interactive";
@@ -359,9 +359,9 @@ namespace mibeTro
                 // The parameterless WaitForExit also waits for the asynchronous error reader to
                 // reach end of stream, so _outputstandard is complete once this returns.
                 proc.WaitForExit();
-                // Output that begins with an svnadmin error code is shown in the output box and no
-                // dump file is written or uploaded.
-                if (_outputstandard.StartsWith("svnadmin: E"))
+                // A failed dump's error output is shown in the output box and no dump file is
+                // written or uploaded.
+                if (proc.ExitCode != 0)
                 {
                     textBoxOutput.Text = textBoxOutput.Text + _outputstandard;
                 }

@@ -57,6 +57,32 @@ namespace mibeTro.Tests
         }
 
         [Test]
+        public void SvnProtocolRepositoryIsDumpedWithSvnrdump()
+        {
+            Repo("plain");
+            int port = FreePort();
+            Serve("svnserve", "-d --foreground --listen-host 127.0.0.1 --listen-port " + port + " -r " + Dir, port);
+            Start().Close();
+            AddProfile("plain", "svn://127.0.0.1:" + port + "/plain");
+            CollectionAssert.IsEmpty(Backup(Selected("plain")));
+            Assert.AreEqual("2:" + File.ReadAllText("/etc/os-release"), Restore(Path.Combine(Settings.Default.BackupDir, "plain.dump")));
+        }
+
+        [Test]
+        public void ProgressFillingTheErrorPipeDoesNotStopTheBackup()
+        {
+            Start().Close();
+            AddProfile("local", Repo("repo"));
+            var main = Selected("local");
+            // svnadmin reports each dumped revision on standard error; this one reports 100 kB first.
+            Settings.Default.PathToSVNAdmin = Path.Combine(Dir, "svnadmin");
+            File.WriteAllText(Settings.Default.PathToSVNAdmin, "#!/bin/sh\nyes '* Dumped revision.' | head -c 100000 >&2\nexec svnadmin \"$@\"\n");
+            Run("chmod", "+x " + Settings.Default.PathToSVNAdmin);
+            Backup(main);
+            StringAssert.StartsWith("2:", Restore(Path.Combine(Settings.Default.BackupDir, "local.dump")));
+        }
+
+        [Test]
         public void NamingOptionsPlaceEachSelectedProfilesDump()
         {
             Start().Close();
@@ -108,13 +134,14 @@ namespace mibeTro.Tests
         }
 
         [Test]
-        public void SvnadminErrorIsShownAndNoDumpWritten()
+        public void DumpErrorsAreShownAndNoDumpWritten()
         {
             Start().Close();
             AddProfile("gone", Path.Combine(Dir, "no-repo"));
-            var main = Selected("gone");
+            AddProfile("unreachable", "http://127.0.0.1:" + FreePort() + "/svn/none");
+            var main = Selected("gone", "unreachable");
             Backup(main);
-            StringAssert.StartsWith("svnadmin: E", Get<TextBox>(main, "textBoxOutput").Text);
+            StringAssert.IsMatch("^svnadmin: E.*\n(.*\n)*svnrdump: E", Get<TextBox>(main, "textBoxOutput").Text);
             CollectionAssert.IsEmpty(Directory.GetFiles(Settings.Default.BackupDir));
         }
     }
