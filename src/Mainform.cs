@@ -21,6 +21,11 @@ namespace mibeTro
         /// </summary>
         private int _currentValue;
         /// <summary>
+        /// Time of the last tick, or of the start; a daily run is due once its time of day has
+        /// passed since then.
+        /// </summary>
+        private DateTime _lastTick = DateTime.Now;
+        /// <summary>
         /// Error lines collected from the running dump process by ProcDataReceived.
         /// </summary>
         private string _outputstandard;
@@ -211,6 +216,7 @@ namespace mibeTro
             }
             else
             {
+                _lastTick = DateTime.Now;
                 timer1.Start();
                 textBoxFrequency.Enabled = false;
                 dateTimePickerRunTime.Enabled = false;
@@ -219,18 +225,20 @@ namespace mibeTro
 
         private void Timer1Tick(object sender, EventArgs e)
         {
-            if (Int32.Parse(textBoxFrequency.Text) > 0)
+            // Empty or non-numeric text gives 0, the daily run.
+            int frequency;
+            Int32.TryParse(textBoxFrequency.Text, out frequency);
+            if (frequency > 0)
             {
                 // The timer interval is 1000 ms, so _currentValue counts seconds. Integer division
                 // rounds the countdown down, then 1 is added. With frequency 5: at 0 s it shows
-                // (300-0)/60+1 = 6, at 60 s 5, and at 299 s 1. Int32.Parse throws on empty or
-                // non-numeric text.
-                toolStripStatusLabelCountdown.Text = ((Int32.Parse(textBoxFrequency.Text) * 60 - _currentValue) / 60 + 1).ToString(CultureInfo.InvariantCulture) + Resources._minutes;
+                // (300-0)/60+1 = 6, at 60 s 5, and at 299 s 1.
+                toolStripStatusLabelCountdown.Text = ((frequency * 60 - _currentValue) / 60 + 1).ToString(CultureInfo.InvariantCulture) + Resources._minutes;
                 toolStripStatusLabelNextRun.Text = Resources.Next_run_in_;
                 _currentValue++;
                 // _currentValue is reset only after DoBackup returns. DoBackup runs on the UI
                 // thread and blocks ticks, so the next interval counts from the end of the backup.
-                if (_currentValue >= Int32.Parse(textBoxFrequency.Text) * 60)
+                if (_currentValue >= frequency * 60)
                 {
                     DoBackup();
                     _currentValue = 0;
@@ -254,9 +262,13 @@ namespace mibeTro
                 toolStripStatusLabelCountdown.Text = ((int)(minutes * 60 - _currentValue) / 60 + 1).ToString(CultureInfo.InvariantCulture) + Resources._minutes;
                 toolStripStatusLabelNextRun.Text = Resources.Next_run_in_;
 
-                // Compares whole seconds only, so the run fires only on a tick that lands in that
-                // exact second.
-                if ((int)DateTime.Now.TimeOfDay.TotalSeconds == (int)dateTimePickerRunTime.Value.TimeOfDay.TotalSeconds)
+                // The run fires on the first tick after its time of day, so a late tick that skips
+                // that second still runs it, and only once.
+                DateTime due = _lastTick.Date + scheduled;
+                if (due <= _lastTick)
+                    due = due.AddDays(1);
+                _lastTick = DateTime.Now;
+                if (due <= _lastTick)
                 {
                     DoBackup();
                 }

@@ -43,6 +43,7 @@ namespace mibeTro.Tests
         public void DailyCountsToTheTimeOfDayThenBacksUp()
         {
             Schedule("0");
+            string dump = Path.Combine(Settings.Default.BackupDir, "one.dump");
             var picker = Get<DateTimePicker>(main, "dateTimePickerRunTime");
             picker.Value = DateTime.Now.AddMinutes(90).AddSeconds(30);
             Call(main, "Timer1Tick");
@@ -50,10 +51,23 @@ namespace mibeTro.Tests
             picker.Value = DateTime.Now.AddMinutes(-60).AddSeconds(30);
             Call(main, "Timer1Tick");
             Assert.AreEqual(Resources.Next_run_in_ + " 1381" + Resources._minutes, Countdown());
-            Assert.IsFalse(File.Exists(Path.Combine(Settings.Default.BackupDir, "one.dump")));
+            Assert.IsFalse(File.Exists(dump));
             picker.Value = DateTime.Now;
             Call(main, "Timer1Tick");
-            Assert.IsTrue(File.Exists(Path.Combine(Settings.Default.BackupDir, "one.dump")));
+            Assert.IsTrue(File.Exists(dump));
+            // A late tick that skips the scheduled second still runs it, once.
+            File.Delete(dump);
+            picker.Value = DateTime.Now;
+            System.Threading.Thread.Sleep(1100);
+            Call(main, "Timer1Tick");
+            Assert.IsTrue(File.Exists(dump));
+            File.Delete(dump);
+            Call(main, "Timer1Tick");
+            Assert.IsFalse(File.Exists(dump));
+            // An empty frequency also means the daily run.
+            Get<TextBox>(main, "textBoxFrequency").Text = "";
+            Call(main, "Timer1Tick");
+            StringAssert.EndsWith(" 1440" + Resources._minutes, Countdown());
         }
 
         [Test]
