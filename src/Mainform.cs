@@ -411,17 +411,18 @@ namespace mibeTro
                             request.UsePassive = true;
                             request.Method = WebRequestMethods.Ftp.UploadFile;
                             // The whole dump is read into memory and sent in one write.
-                            var fs = System.IO.File.OpenRead(Settings.Default.BackupDir + backupdir + backupfilename);
-                            var buffer = new byte[fs.Length];
-                            fs.Read(buffer, 0, buffer.Length);
-                            fs.Close();
-                            var requestStream = request.GetRequestStream();
-                            requestStream.Write(buffer, 0, buffer.Length);
-                            requestStream.Close();
+                            byte[] buffer;
+                            using (var fs = System.IO.File.OpenRead(Settings.Default.BackupDir + backupdir + backupfilename))
+                            {
+                                buffer = new byte[fs.Length];
+                                fs.Read(buffer, 0, buffer.Length);
+                            }
+                            using (var requestStream = request.GetRequestStream())
+                                requestStream.Write(buffer, 0, buffer.Length);
 
                             request.Abort();
                         }
-                        catch (WebException ex)
+                        catch (Exception ex)
                         {
                             textBoxOutput.Text = textBoxOutput.Text + Resources.Sourcefile + Settings.Default.BackupDir + backupdir + backupfilename;
                             textBoxOutput.Text = textBoxOutput.Text + Settings.Default.FTPServer + backupdir.Replace(@"\", @"/") + backupfilename;

@@ -42,6 +42,9 @@ namespace mibeTro.Tests
             var main = Start();
             CollectionAssert.AreEqual(new[] { Resources.FTP_test_connection + ": " + Resources.Test_Connection_result + "OK" }, EnterLogin(main, "secret"));
             StringAssert.Contains("530", EnterLogin(main, "wrong")[0]);
+            Assert.IsFalse(File.ReadAllText("/proc/net/tcp").Contains(":" + new Uri(server).Port.ToString("X4") + " 01 "), "a test left its connection open");
+            server = "";
+            StringAssert.StartsWith(Resources.FTP_test_connection + ": " + Resources.Test_Connection_result, EnterLogin(main, "secret")[0]);
         }
 
         string UploadedDump()
@@ -89,6 +92,11 @@ namespace mibeTro.Tests
             CollectionAssert.IsEmpty(Modal(() => Get<ToolStripButton>(main, "toolStripButtonBackup").PerformClick()));
             StringAssert.Contains("two.dump" + "Unable to connect", Get<TextBox>(main, "textBoxOutput").Text);
             Assert.AreEqual(2, Directory.GetFiles(Settings.Default.BackupDir).Length);
+            // A server address that is not an FTP address is reported the same way.
+            Settings.Default.FTPServer = "http://127.0.0.1";
+            Get<TextBox>(main, "textBoxOutput").Text = "";
+            CollectionAssert.IsEmpty(Modal(() => Get<ToolStripButton>(main, "toolStripButtonBackup").PerformClick()));
+            StringAssert.Contains("http://127.0.0.1/two.dump", Get<TextBox>(main, "textBoxOutput").Text);
         }
     }
 }

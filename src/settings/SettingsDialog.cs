@@ -90,16 +90,16 @@ namespace mibeTro.settings
 		//private functions
 		string isValidConnection(string url, string user, string password)
 		{
-			// Returns "OK" or the WebException message. Other exceptions, such as a malformed URL
-			// or a non-FTP scheme, are not caught here.
+			// Returns "OK" or the error's message, also for a malformed URL or a non-FTP scheme.
 			try
 			{
 				FtpWebRequest ftp = (FtpWebRequest)WebRequest.Create(url);
 				ftp.Method = WebRequestMethods.Ftp.ListDirectory;
 				ftp.Credentials = new NetworkCredential(user, password);
 				WebResponse response = ftp.GetResponse();
+				response.Close();
 			}
-			catch (WebException exception)
+			catch (Exception exception)
 			{
 				return exception.Message;
 			}
