@@ -251,7 +251,7 @@ namespace mibeTro
             resources.ApplyResources(this.listBoxProfiles, "listBoxProfiles");
             this.listBoxProfiles.Name = "listBoxProfiles";
             this.listBoxProfiles.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
-            this.listBoxProfiles.SelectedIndexChanged += new System.EventHandler(this.ListBoxFoundRepositoriesSelectedIndexChanged);
+            this.listBoxProfiles.SelectedIndexChanged += new System.EventHandler(this.ListBoxProfilesSelectedIndexChanged);
             // 
             // labelProfiles
             // 

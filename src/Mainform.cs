@@ -19,7 +19,7 @@ namespace mibeTro
         /// <summary>
         /// Seconds elapsed in the current interval; only interval mode advances it.
         /// </summary>
-        private int _currentValue;
+        private int _elapsedSeconds;
         /// <summary>
         /// Time of the last tick, or of the start; a daily run is due once its time of day has
         /// passed since then.
@@ -28,7 +28,7 @@ namespace mibeTro
         /// <summary>
         /// Error lines collected from the running dump process by ProcDataReceived.
         /// </summary>
-        private string _outputstandard;
+        private string _errorOutput;
 
         public Mainform()
         {
@@ -77,12 +77,12 @@ namespace mibeTro
             DataTable data = special.StartUp.DefineProfiles();
             data.ReadXml(Settings.Default.ProfileFile);
 
-            foreach (DataRow dt in data.Rows)
+            foreach (DataRow row in data.Rows)
             {
                 // Several rows may share a profile name, so each name is listed once.
-                if (!listBoxProfiles.Items.Contains(dt["profile"]))
+                if (!listBoxProfiles.Items.Contains(row["profile"]))
                 {
-                    listBoxProfiles.Items.Add(dt["profile"]);
+                    listBoxProfiles.Items.Add(row["profile"]);
                 }
             }
         }
@@ -193,7 +193,7 @@ namespace mibeTro
             }
         }
 
-        private void ListBoxFoundRepositoriesSelectedIndexChanged(object sender, EventArgs e)
+        private void ListBoxProfilesSelectedIndexChanged(object sender, EventArgs e)
         {
             toolStripButtonBackup.Enabled = !(listBoxProfiles.SelectedItem == null);
             buttonStartStop.Enabled = !(listBoxProfiles.SelectedItem == null);
@@ -208,7 +208,7 @@ namespace mibeTro
                 timer1.Stop();
                 // Resetting the counter makes the next start count a full interval. The inputs
                 // stay disabled while running so the schedule cannot change underneath the timer.
-                _currentValue = 0;
+                _elapsedSeconds = 0;
                 textBoxFrequency.Enabled = true;
                 dateTimePickerRunTime.Enabled = true;
                 toolStripStatusLabelCountdown.Text = "";
@@ -230,18 +230,18 @@ namespace mibeTro
             Int32.TryParse(textBoxFrequency.Text, out frequency);
             if (frequency > 0)
             {
-                // The timer interval is 1000 ms, so _currentValue counts seconds. Integer division
+                // The timer interval is 1000 ms, so each tick is one second. Integer division
                 // rounds the countdown down, then 1 is added. With frequency 5: at 0 s it shows
                 // (300-0)/60+1 = 6, at 60 s 5, and at 299 s 1.
-                toolStripStatusLabelCountdown.Text = ((frequency * 60 - _currentValue) / 60 + 1).ToString(CultureInfo.InvariantCulture) + Resources._minutes;
+                toolStripStatusLabelCountdown.Text = ((frequency * 60 - _elapsedSeconds) / 60 + 1).ToString(CultureInfo.InvariantCulture) + Resources._minutes;
                 toolStripStatusLabelNextRun.Text = Resources.Next_run_in_;
-                _currentValue++;
-                // _currentValue is reset only after DoBackup returns. DoBackup runs on the UI
+                _elapsedSeconds++;
+                // _elapsedSeconds is reset only after DoBackup returns. DoBackup runs on the UI
                 // thread and blocks ticks, so the next interval counts from the end of the backup.
-                if (_currentValue >= frequency * 60)
+                if (_elapsedSeconds >= frequency * 60)
                 {
                     DoBackup();
-                    _currentValue = 0;
+                    _elapsedSeconds = 0;
                 }
             }
             else
@@ -257,9 +257,9 @@ namespace mibeTro
                 if (minutes < 0)
                     minutes = 1440 + minutes;
 
-                // _currentValue stays 0 in this mode, so this is minutes-to-run + 1. 150.5 minutes
-                // gives 9030/60+1 = 151.
-                toolStripStatusLabelCountdown.Text = ((int)(minutes * 60 - _currentValue) / 60 + 1).ToString(CultureInfo.InvariantCulture) + Resources._minutes;
+                // _elapsedSeconds stays 0 in this mode, so this is minutes-to-run + 1. 150.5
+                // minutes gives 9030/60+1 = 151.
+                toolStripStatusLabelCountdown.Text = ((int)(minutes * 60 - _elapsedSeconds) / 60 + 1).ToString(CultureInfo.InvariantCulture) + Resources._minutes;
                 toolStripStatusLabelNextRun.Text = Resources.Next_run_in_;
 
                 // The run fires on the first tick after its time of day, so a late tick that skips
@@ -289,11 +289,11 @@ namespace mibeTro
                 // Quotes are doubled to escape them inside the DataTable filter literal. If
                 // several rows share the name, the last one's values win.
                 var info = data.Select("profile='" + listBoxProfiles.Items[i].ToString().Replace("'", "''") + "'");
-                foreach (DataRow dt in info)
+                foreach (DataRow row in info)
                 {
-                    path = dt["path"].ToString();
-                    username = dt["username"].ToString();
-                    password = dt["password"].ToString();
+                    path = row["path"].ToString();
+                    username = row["username"].ToString();
+                    password = row["password"].ToString();
                     // The user name and password are wrapped in quotes, with embedded quotes
                     // backslash-escaped, so each stays one command-line argument.
                     if (username != "")
@@ -361,21 +361,21 @@ namespace mibeTro
 
                 textBoxCurrentStep.Text = Resources.getting_backup;
                 // Reset before each start because ProcDataReceived only appends.
-                _outputstandard = "";
+                _errorOutput = "";
                 proc.Start();
                 // The dump is copied as bytes: svnrdump writes binary deltas that text lines
-                // would corrupt. Error output is collected line by line in _outputstandard.
+                // would corrupt. Error output is collected line by line in _errorOutput.
                 proc.BeginErrorReadLine();
                 var dump = new MemoryStream();
                 proc.StandardOutput.BaseStream.CopyTo(dump);
                 // The parameterless WaitForExit also waits for the asynchronous error reader to
-                // reach end of stream, so _outputstandard is complete once this returns.
+                // reach end of stream, so _errorOutput is complete once this returns.
                 proc.WaitForExit();
                 // A failed dump's error output is shown in the output box and no dump file is
                 // written or uploaded.
                 if (proc.ExitCode != 0)
                 {
-                    textBoxOutput.Text = textBoxOutput.Text + _outputstandard;
+                    textBoxOutput.Text = textBoxOutput.Text + _errorOutput;
                 }
                 else
                 {
@@ -442,7 +442,7 @@ namespace mibeTro
             // A null Data marks the end of the stream and adds nothing.
             if (e.Data != null)
             {
-                _outputstandard = _outputstandard + e.Data + Environment.NewLine;
+                _errorOutput = _errorOutput + e.Data + Environment.NewLine;
             }
         }
 
@@ -547,9 +547,9 @@ namespace mibeTro
                 // Every row with the first selected profile's name is deleted, and then the whole
                 // file is rewritten.
                 var deleteProfile = data.Select("profile='" + listBoxProfiles.Items[listBoxProfiles.SelectedIndex].ToString().Replace("'", "''") + "'");
-                foreach (DataRow dt in deleteProfile)
+                foreach (DataRow row in deleteProfile)
                 {
-                    dt.Delete();
+                    row.Delete();
                 }
                 data.WriteXml(Settings.Default.ProfileFile);
                 LoadProfiles();

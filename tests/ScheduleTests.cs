@@ -84,7 +84,7 @@ namespace mibeTro.Tests
             Assert.IsFalse(timer.Enabled);
             Assert.IsTrue(fields[0].Enabled && fields[1].Enabled);
             Assert.AreEqual(" ", Countdown());
-            Assert.AreEqual(0, Get<int>(main, "_currentValue"));
+            Assert.AreEqual(0, Get<int>(main, "_elapsedSeconds"));
         }
     }
 }
