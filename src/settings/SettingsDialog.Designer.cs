@@ -231,7 +231,7 @@ namespace mibeTro.settings
 			resources.ApplyResources(this.buttonPathToSVNrdump, "buttonPathToSVNrdump");
 			this.buttonPathToSVNrdump.Name = "buttonPathToSVNrdump";
 			this.buttonPathToSVNrdump.UseVisualStyleBackColor = true;
-			this.buttonPathToSVNrdump.Click += new System.EventHandler(this.ButtonPathToSvNrdumpClick);
+			this.buttonPathToSVNrdump.Click += new System.EventHandler(this.ButtonPathToSvnRdumpClick);
 			// 
 			// label2
 			// 

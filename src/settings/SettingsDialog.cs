@@ -51,7 +51,7 @@ namespace mibeTro.settings
 			if ( res != DialogResult.Cancel) textBoxPathToSVNAdmin.Text = ofd.FileName;
 		}
 		
-		void ButtonPathToSvNrdumpClick(object sender, EventArgs e)
+		void ButtonPathToSvnRdumpClick(object sender, EventArgs e)
 		{
 			OpenFileDialog ofd = new OpenFileDialog();
 			
@@ -80,7 +80,7 @@ namespace mibeTro.settings
 		{
 			// The bindings update the settings on every change, so this tests the values as typed,
 			// saved or not.
-			string s=mibeTro.Properties.Resources.Test_Connection_result+isValidConnection(
+			string s=Properties.Resources.Test_Connection_result+isValidConnection(
 			                                                              Properties.Settings.Default.FTPServer,
 			                                                              Properties.Settings.Default.FTPUsername,
 			                                                              Properties.Settings.Default.FTPPassword);
