@@ -396,7 +396,7 @@ namespace mibeTro
                                     var createPath = WebRequest.Create(Settings.Default.FTPServer + backupdir.Replace(@"\", @"/"));
                                     createPath.Method = WebRequestMethods.Ftp.MakeDirectory;
                                     createPath.Credentials = new NetworkCredential(Settings.Default.FTPUsername, Settings.Default.FTPPassword);
-                                    var resp = (FtpWebResponse)createPath.GetResponse();
+                                    var resp = createPath.GetResponse();
                                     resp.Close();
 
                                 }

@@ -13,14 +13,11 @@ namespace mibeTro.special {
             //--> If the file doesn't exist..
             if (!System.IO.File.Exists(Settings.Default.ProfileFile))
             {
-                //--> Initialize the filepath..
-                string filepath = Settings.Default.ProfileFile;
-
                 //--> Initialize the columns required for the XML table..
                 System.Data.DataTable profiles = DefineProfiles();
 
                 //--> Create a XML-Document..
-                profiles.WriteXml(filepath);
+                profiles.WriteXml(Settings.Default.ProfileFile);
             }
         }
         /// <summary>
